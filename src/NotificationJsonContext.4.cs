@@ -5,19 +5,12 @@ using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
 namespace Plugin.LocalNotification.Json
 {
-    // Default options.
-    [JsonSourceGenerationOptions(WriteIndented = false,
-        PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
-        DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
-        NumberHandling = JsonNumberHandling.AllowNamedFloatingPointLiterals
-    )]
     // Root serializable types to generate metadata for, including:
     [JsonSerializable(typeof(Core.Models.NotificationRequest))]
     [JsonSerializable(typeof(List<Core.Models.NotificationRequest>))]
     [JsonSerializable(typeof(Core.Models.NotificationImage))]
     [JsonSerializable(typeof(Core.Models.NotificationRequestGeofence))]
     [JsonSerializable(typeof(Core.Models.NotificationRequestGeofence.Position))]
-    [System.CodeDom.Compiler.GeneratedCode("System.Text.Json.SourceGeneration", "10.0.14.15411")]
     internal partial class NotificationJsonContext : global::System.Text.Json.Serialization.JsonSerializerContext, global::System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
     {
         private static global::System.Text.Json.Serialization.Metadata.JsonPropertyInfo[] NotificationRequestPropInit(global::System.Text.Json.JsonSerializerOptions options)

@@ -13,7 +13,6 @@ namespace Plugin.LocalNotification.Json
     [global::System.Text.Json.Serialization.JsonSerializableAttribute(typeof(global::Plugin.LocalNotification.Core.Models.NotificationImage))]
     [global::System.Text.Json.Serialization.JsonSerializableAttribute(typeof(global::Plugin.LocalNotification.Core.Models.NotificationRequestGeofence))]
     [global::System.Text.Json.Serialization.JsonSerializableAttribute(typeof(global::Plugin.LocalNotification.Core.Models.NotificationRequestGeofence.Position))]
-    [global::System.Text.Json.Serialization.JsonSourceGenerationOptionsAttribute(WriteIndented = false, PropertyNamingPolicy = global::System.Text.Json.Serialization.JsonKnownNamingPolicy.CamelCase, DefaultIgnoreCondition = global::System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull, NumberHandling = global::System.Text.Json.Serialization.JsonNumberHandling.AllowNamedFloatingPointLiterals)]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Text.Json.SourceGeneration", "10.0.14.15411")]
     internal partial class NotificationJsonContext : global::System.Text.Json.Serialization.JsonSerializerContext, global::System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
     {
