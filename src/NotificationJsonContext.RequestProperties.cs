@@ -1,8 +1,5 @@
-using System;
 using System.Collections.Generic;
-using System.Text.Json;
 using System.Text.Json.Serialization;
-using System.Text.Json.Serialization.Metadata;
 namespace Plugin.LocalNotification.Json
 {
     // Root serializable types to generate metadata for, including:
